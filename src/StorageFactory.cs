@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using IStorageRestService;
 using MongoStorage;
 using SegregationInterface;

@@ -1,0 +1,11 @@
+using SegregationInterface;
+
+namespace MongoStorage
+{
+    /// <summary>
+    /// MongoDB secondary storage
+    /// </summary>
+    public class Storage : IDigitalStorageBase
+    {
+    }
+}

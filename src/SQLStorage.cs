@@ -1,0 +1,11 @@
+using SegregationInterface;
+
+namespace SQLStorage
+{
+    /// <summary>
+    /// SQL secondary storage
+    /// </summary>
+    public class Storage : IDigitalStorageBase
+    {
+    }
+}
